@@ -209,10 +209,11 @@ namespace PririTro
 		
 		public void cfg_init()
 		{
-			// The AppDomain's config file is pointed at cfgpath before the configuration is
-			// opened. MainFormFormClosing repeats this before it writes.
-			AppDomain.CurrentDomain.SetData("APP_CONFIG_FILE", cfgpath);
-			Configuration configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+			// cfgpath is opened as a mapped exe configuration. MainFormFormClosing opens it the
+			// same way before it writes.
+			ExeConfigurationFileMap map = new ExeConfigurationFileMap();
+			map.ExeConfigFilename = cfgpath;
+			Configuration configuration = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
 			
 			// On first run only the defaults are written. The controls keep the values set by the
 			// designer and InitializeCOMCombox.
@@ -1065,7 +1066,7 @@ namespace PririTro
 				}
 				else
 				{
-                   gbx_receive.SetBounds(0, 0, this.Width-gbx_history.Width-15, gbx_receive.Height);
+                   gbx_receive.SetBounds(0, 0, this.Width-gbx_send_list.Width-15, gbx_receive.Height);
 					gbx_history.SetBounds(gbx_receive.Width, 0, gbx_history.Width, gbx_history.Height);
 				}
 				
@@ -1334,8 +1335,9 @@ namespace PririTro
 		{
 			// 写入前，读取配置文件
 			try{
-				AppDomain.CurrentDomain.SetData("APP_CONFIG_FILE", cfgpath);
-				Configuration cfg = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+				ExeConfigurationFileMap map = new ExeConfigurationFileMap();
+				map.ExeConfigFilename = cfgpath;
+				Configuration cfg = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
 				cfg.AppSettings.Settings["super_rechex_checked"].Value = (cbx_rec_hex.Checked?"1":"0");
 				cfg.AppSettings.Settings["super_recrn_checked"].Value = (cbx_auto_rn.Checked?"1":"0");
 				cfg.AppSettings.Settings["super_sendhex_checked"].Value = (cbx_send_hex.Checked?"1":"0");
