@@ -42,7 +42,7 @@ namespace PririTro
 				port.StopBits = (StopBits)Enum.Parse(typeof(StopBits), stopBits);
 				port.Parity = (Parity)Enum.Parse(typeof(Parity), parity);
 				port.Handshake = (Handshake)Enum.Parse(typeof(Handshake), handshake);
-				// A finite timeout lets the reader see the port close.
+				// A finite timeout makes the reader let go of readLock, so a close can take it.
 				port.ReadTimeout = 100;
 				port.Open();
 				sp = port;

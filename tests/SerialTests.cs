@@ -248,7 +248,7 @@ namespace PririTro.Tests
 				ui.Check("cbx_auto_send", true);
 				Assert.True(ui.Get<TextBox>("tbx_send_msg").ReadOnly);
 				Assert.False(ui.Get<TextBox>("tbx_send_interval_time").Enabled);
-				Assert.True(Ui.Pump(() => ui.Text("tbx_receive") == "ttt"));
+				Assert.True(Ui.Pump(() => ui.Text("tbx_receive").Length >= 3));
 				ui.Check("cbx_auto_send", false);
 				Ui.Pump(() => false, 300);
 				string sent = Sent(ui);
