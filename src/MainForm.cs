@@ -988,10 +988,17 @@ namespace PririTro
 		void autoSendcbx_CheckedChanged(object sender, EventArgs e)
 		{
 			if(cbx_auto_send.Checked){
-				autoSendtimer.Enabled = true;
 				// The interval is in milliseconds, taken from a box that
 				// sendIntervalTimetbx_KeyPress limits to typed digits and Backspace.
-				autoSendtimer.Interval = int.Parse(tbx_send_interval_time.Text);
+				// An empty, zero or too long interval unticks auto send again.
+				int interval;
+				if(!int.TryParse(tbx_send_interval_time.Text, out interval) || interval <= 0){
+					lbl_status.Text = "Error Input !";
+					cbx_auto_send.Checked = false;
+					return;
+				}
+				autoSendtimer.Enabled = true;
+				autoSendtimer.Interval = interval;
 				autoSendtimer.Start();
 				// While auto send runs, the interval box and send box are locked, so each tick
 				// sends the same text at the same rate.
@@ -1527,7 +1534,8 @@ namespace PririTro
 					foreach (var item in ssss) {
 						// A line with fewer than three fields throws here. The catch shows the
 						// format message, and entries applied from earlier lines stay in place.
-						string[] two = item.Split('|');
+						// The text is all after the second '|', so it may hold '|' itself.
+						string[] two = item.Split(new char[]{'|'}, 3);
 						string index = two[0];
 						// Only "1" means hex. Any other flag loads the entry as text.
 						bool isHex = (two[1]=="1")?true:false;

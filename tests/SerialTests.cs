@@ -243,6 +243,14 @@ namespace PririTro.Tests
 				Assert.False(ui.Key("sendIntervalTimetbx_KeyPress", "tbx_send_interval_time", '7'));
 				Assert.False(ui.Key("sendIntervalTimetbx_KeyPress", "tbx_send_interval_time", '\b'));
 				ui.Open();
+				// An empty or zero interval unticks auto send instead of throwing.
+				foreach(string bad in new[] { "", "0" })
+				{
+					ui.Set("tbx_send_interval_time", bad);
+					ui.Check("cbx_auto_send", true);
+					Assert.False(ui.Get<CheckBox>("cbx_auto_send").Checked);
+					Assert.Equal("Error Input !", ui.Status);
+				}
 				ui.Set("tbx_send_interval_time", "100");
 				ui.Set("tbx_send_msg", "t");
 				ui.Check("cbx_auto_send", true);
