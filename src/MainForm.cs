@@ -1519,27 +1519,24 @@ namespace PririTro
 
 		void Btn_ReadListClick(object sender, EventArgs e)
 		{
-			OpenFileDialog sfd = new OpenFileDialog();
-			sfd.Filter = "txt文件|*.txt|所有文件|*.*";
-			sfd.Title = "打开列表";
-			if(sfd.ShowDialog()==DialogResult.OK)
+			OpenFileDialog ofd = new OpenFileDialog();
+			ofd.Filter = "txt文件|*.txt|所有文件|*.*";
+			ofd.Title = "打开列表";
+			if(ofd.ShowDialog()==DialogResult.OK)
 			{
-				string FilePath = sfd.FileName;
-				List<string> ssss = new List<string>();
-				Text2List cccc = new Text2List();
+				Text2List reader = new Text2List();
 				try{
-					ssss.Clear();
-					ssss = cccc.ReadTextFileToList(FilePath);
+					List<string> lines = reader.ReadTextFileToList(ofd.FileName);
 					// 数据格式：序号|是否为hex|字符串
-					foreach (var item in ssss) {
+					foreach (var item in lines) {
 						// A line with fewer than three fields throws here. The catch shows the
 						// format message, and entries applied from earlier lines stay in place.
 						// The text is all after the second '|', so it may hold '|' itself.
-						string[] two = item.Split(new char[]{'|'}, 3);
-						string index = two[0];
+						string[] fields = item.Split(new char[]{'|'}, 3);
+						string index = fields[0];
 						// Only "1" means hex. Any other flag loads the entry as text.
-						bool isHex = (two[1]=="1")?true:false;
-						string strmsg = two[2];
+						bool isHex = fields[1]=="1";
+						string strmsg = fields[2];
 						// Indexes outside 1 to 25 match no case and are skipped.
 						switch (index) {
 							case "1":
