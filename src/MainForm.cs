@@ -500,7 +500,6 @@ namespace PririTro
             clx_baud_rate.Items.Add(460800);
             clx_baud_rate.Items.Add(576000);
 
-            clx_baud_rate.Items.ToString();
             // Index 6 of the list above is 115200, the same rate cfg_init falls back to.
             clx_baud_rate.Text = clx_baud_rate.Items[6].ToString();
             
@@ -1325,9 +1324,8 @@ namespace PririTro
 					}
 					else
 					{
-						string FilePath = sfd.FileName;
 						// Text-type saves write the box content exactly as shown, hex or text.
-						File.WriteAllText(FilePath, tbx_receive.Text);
+						File.WriteAllText(sfd.FileName, tbx_receive.Text);
 					}
 					MessageBox.Show("文件已保存到 "+sfd.FileName,"提示");
 				}
@@ -1439,9 +1437,8 @@ namespace PririTro
 			// This must run after the constructor has filled the combo boxes, because the stored
 			// selections are list indexes.
 			cfg_init();
-			string title = this.Text;
 			// The product version from the assembly is appended to the window title at load.
-			this.Text = title+" V"+Application.ProductVersion+"    www.serialtool.example";
+			this.Text = this.Text+" V"+Application.ProductVersion+"    www.serialtool.example";
 		}
 		
 
@@ -1449,8 +1446,7 @@ namespace PririTro
 		{
 			SaveFileDialog sfd = new SaveFileDialog();
 			sfd.Filter = "txt文件|*.txt|所有文件|*.*";
-			DateTime now = DateTime.Now;
-			sfd.FileName = "SendList_"+String.Format("{0:yyyyMMddHHmmss}", now);
+			sfd.FileName = "SendList_"+String.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
 			sfd.AddExtension = true;
 			sfd.Title = "保存列表";
 			if(sfd.ShowDialog()==DialogResult.OK)
@@ -1758,16 +1754,15 @@ namespace PririTro
 		{
 			SaveFileDialog sfd = new SaveFileDialog();
 			sfd.Filter = "txt文件|*.txt|所有文件|*.*";
-			DateTime now = DateTime.Now;
-			sfd.FileName = "SendHistory_"+String.Format("{0:yyyyMMddHHmmss}", now);
+			sfd.FileName = "SendHistory_"+String.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
 			sfd.AddExtension = true;
 			sfd.Title = "保存历史记录";
 			if(sfd.ShowDialog()==DialogResult.OK)
 			{
 				// 保存操作
-				Text2List word = new Text2List();
+				Text2List writer = new Text2List();
 				// The history is written in its current order through Text2List.
-				word.WriteListToTextFile(SendHistory,sfd.FileName);
+				writer.WriteListToTextFile(SendHistory,sfd.FileName);
 			}
 		}
 		
