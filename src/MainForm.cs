@@ -1269,8 +1269,8 @@ namespace PririTro
         {
              if(tbx_receive.Text == null)
              {
-             	// The existing comment says: switching between hex and text with an empty box
-             	// returns early to avoid a null exception.
+             	// Switching between hex and text with an empty box returns early to avoid a null
+             	// exception.
              	return;// 改变到字符或字符到hex,文本框为空,则返回.否则将产生空异常
              }
              else if(cbx_rec_hex.Checked)
